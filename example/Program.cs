@@ -25,6 +25,10 @@ public static class Program
 			+ "Lock{11,22,33,44,55}",
 		[2] = "Loading; slider s",
 		[4] = "MopCollider; spot{1,2} #WaterSpot @{0,3},0",
+		[5] = "PastaMaking; Stove @-1.85,-1.3; Lighter; Pan; Jug; Bowl; p{1-7} ^Bowl; WaterL; PastaL; PastaL2; PastaL3; plate; FryPan;"
+			+ "Oil; OilL; B{1-5}; BL{1-5}; in{1-16}; in{1-16}a; Arrow{1-7}; Katchup; KatcupL; Spoon; AnimationP; AnimationP2; Fplate;"
+			+ "BG2 inactive; blackbg n; Next b=PastaMaking.clickNext; task{,1,2,3,4} a; {Pouring,Boiling}Sound a;"
+			+ "Particle{1-4} p; {watr,Steam,OilParticle,Kp} p",
 		[9] = "FinalScene; D1; D2; Ch; CharacterBack ^Ch n; {Home,Reply,Rate} b=FinalScene.click{Home,Reply,Rate}; task{,3} a;"
 			+ "Particle{3,4} p",
 	};
