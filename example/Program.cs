@@ -29,8 +29,13 @@ public static class Program
 			+ "Oil; OilL; B{1-5}; BL{1-5}; in{1-16}; in{1-16}a; Arrow{1-7}; Katchup; KatcupL; Spoon; AnimationP; AnimationP2; Fplate;"
 			+ "BG2 inactive; blackbg n; Next b=PastaMaking.clickNext; task{,1,2,3,4} a; {Pouring,Boiling}Sound a;"
 			+ "Particle{1-4} p; {watr,Steam,OilParticle,Kp} p",
+		[6] = "Sandwich; Toaster @0,0; plate @3,-1; bread; bread2; bread{1,2}a [b0,b1]; btn b=Sandwich.clickBtn off; Arrow{1,2};"
+			+ "Next b=Sandwich.clickNext; task{,1,2} a; Particle{1,2} p; Steam p",
 		[9] = "FinalScene; D1; D2; Ch; CharacterBack ^Ch n; {Home,Reply,Rate} b=FinalScene.click{Home,Reply,Rate}; task{,3} a;"
 			+ "Particle{3,4} p",
+		[10] = "SandwichMaking; Stove @0,0; bread @-4,1; Lighter; Pan; Oil; OilL; plate; kbab1 [meat,fried-meat]; salt; paper;"
+			+ "Next b=SandwichMaking.clickNext; task{,1,3,4} a; PouringSound a; tick a; Particle{1,3,4} p; {OilParticle,saltP,blackP} p",
+		[11] = "SandwichDec; bread @0,0; Grid; G{1-6} b=SandwichDec.clickG1 off; item{1-6}; plate2; Arrow1; Next b=SandwichDec.clickNext",
 	};
 
 	public static void Main()
