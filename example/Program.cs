@@ -24,6 +24,10 @@ public static class Program
 		[1] = "SelectionS; Level1 u=SelectionS.LoadingScene(1); Lock{1-5} u=SelectionS.LoadingScene({2-6}) off; lock{1-5}Image;"
 			+ "Lock{11,22,33,44,55}",
 		[2] = "Loading; slider s",
+		[3] = "TicketingCounter Customer=BrameFen PassportNo=AB123456 SeatNo=14C TravelTo=Paris Weight=23 Price=450;"
+			+ "{A-Z} +keyboard b=OnAlphasClick; {a-z} +keyboard b=OnAlphasClick; {0-9} +keyboard b=OnAlphasClick;"
+			+ "{Space,Backspace,Enter} +keyboard b=OnAlphasClick; NameTxt t; words; word1 ^words; word{2-7} ^words inactive;"
+			+ "openPassport; Ticket; NameInfo; TicketInfo inactive; task{,1,2,3,4} a; Particle{1-4} p; Next b=TicketingCounter.clickNext",
 		[4] = "MopCollider; spot{1,2} #WaterSpot @{0,3},0",
 		[5] = "PastaMaking; Stove @-1.85,-1.3; Lighter; Pan; Jug; Bowl; p{1-7} ^Bowl; WaterL; PastaL; PastaL2; PastaL3; plate; FryPan;"
 			+ "Oil; OilL; B{1-5}; BL{1-5}; in{1-16}; in{1-16}a; Arrow{1-7}; Katchup; KatcupL; Spoon; AnimationP; AnimationP2; Fplate;"
