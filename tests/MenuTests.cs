@@ -37,7 +37,7 @@ public class MenuTests
 		Assert.StartsWith("lock1Image: active", Host.Shown(output, "lock1Image"));
 		Assert.Contains("Lock1 is locked\nloaded 2\n", output);
 		Assert.Contains("value 0.36", Host.Shown(output, "slider"));
-		Assert.EndsWith("ads: ShowAdmobInterstitial\nloaded 3\n", output.Replace("loaded 3: no scene of this project at this build index", "loaded 3"));
+		Assert.EndsWith("ads: ShowAdmobInterstitial\nloaded 3\n", output);
 	}
 
 	[Fact]
