@@ -13,7 +13,8 @@ public class PastaTests
 		// A short stir: the spoon stays where it is let go, and the plate does not come.
 		"drag Spoon -1.85 -1.3 -1.45 -1.3", "wait 2", "show Spoon", "show Fplate",
 		"drag Spoon -1.45 -1.3 -2.25 -1.3 -1.45 -1.3 -2.25 -1.3 -1.45 -1.3 -2.25 -1.3 -1.45 -1.3", "wait 2",
-		"drag FryPan 2.41 -1.7", "wait 11.5", "show AnimationP", "show AnimationP2", "show PastaL2", "show PastaL3", "show Next", "click Next",
+		"drag FryPan 2.41 -1.7", "wait 11.5", "show AnimationP", "show AnimationP2", "show PastaL2", "show PastaL3", "show Next",
+		"show in13", "show in1", "show in5", "show in8", "show in10", "click Next",
 	};
 
 	[Fact]
@@ -31,6 +32,9 @@ public class PastaTests
 		Assert.Equal(0f, Host.Alpha(Host.Shown(output, "PastaL2")));
 		Assert.Equal(1f, Host.Alpha(Host.Shown(output, "PastaL3")));
 		Assert.StartsWith("Next: active pos 3.5,-2.33,", Host.Shown(output, "Next"));
+		// B5, B1, B2, B3 and B4 each poured their own ingredients.
+		foreach (string poured in new[] { "in13", "in1", "in5", "in8", "in10" })
+			Assert.Equal(0f, Host.Alpha(Host.Shown(output, poured)));
 		Assert.DoesNotContain("error", output);
 		Assert.EndsWith("loaded 9\n", output);
 	}
