@@ -46,7 +46,8 @@ public static class Program
 	{
 		CultureInfo.CurrentCulture = CultureInfo.InvariantCulture;
 		Engine.build = Build;
-		Build(0);
+		Application.LoadLevel(0);
+		Engine.Frame();
 		string line;
 		while (!Engine.quit && (line = Console.ReadLine()) != null)
 			Run(line.Split(' ', StringSplitOptions.RemoveEmptyEntries));

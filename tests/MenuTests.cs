@@ -6,17 +6,17 @@ public class MenuTests
 	[Fact]
 	public void MainMenuPlaysMusicAndItsButtonsWork()
 	{
-		string output = Host.Run("wait 0.1", "show bgS", "click rate", "click more", "click play");
+		string output = Host.Run("show bgS", "click rate", "click more", "click play");
 		Assert.Contains("sound playing", Host.Shown(output, "bgS"));
 		Assert.Contains("ads: RateUs", output);
 		Assert.Contains("url: https://play.google.com/store/apps/developer?id=ExampleStudio", output);
-		Assert.EndsWith("loaded 1\n", output);
+		Assert.EndsWith("loaded 1\nads: InitializeAdmobInterstitial\n", output);
 	}
 
 	[Fact]
 	public void EscapeBringsTheQuitPromptNoSendsItBackYesQuits()
 	{
-		string output = Host.Run("wait 0.1", "key escape", "wait 1.6", "show pop", "show play", "show rate", "click play",
+		string output = Host.Run("key escape", "wait 1.6", "show pop", "show play", "show rate", "click play",
 			"click No", "wait 1.6", "show pop", "show play", "show rate", "key escape", "wait 1.6", "click Yes", "show pop");
 		string[] lines = output.Split('\n');
 		Assert.Contains(lines, l => l.StartsWith("pop: active pos 0,0,0"));
@@ -32,7 +32,7 @@ public class MenuTests
 	[Fact]
 	public void LockedLevelDoesNothingOpenOneLoadsItThroughTheLoadingScreen()
 	{
-		string output = Host.Run("load 1", "wait 0.1", "show Lock1", "show lock1Image", "click Lock1", "click Level1", "wait 1", "show slider", "wait 2");
+		string output = Host.Run("load 1", "show Lock1", "show lock1Image", "click Lock1", "click Level1", "wait 1", "show slider", "wait 2");
 		Assert.Contains("button locked", Host.Shown(output, "Lock1"));
 		Assert.StartsWith("lock1Image: active", Host.Shown(output, "lock1Image"));
 		Assert.Contains("Lock1 is locked\nloaded 2\n", output);
@@ -78,6 +78,6 @@ public class MenuTests
 		Assert.StartsWith("Rate: active pos 1.52,-2.1,", Host.Shown(output, "Rate"));
 		Assert.Contains("particles playing", Host.Shown(output, "Particle4"));
 		Assert.Contains("ads: ShowChartboost", output);
-		Assert.EndsWith("ads: RateUs\nloaded 0\nloaded 9\nloaded 1\n", output);
+		Assert.EndsWith("ads: RateUs\nloaded 0\nloaded 9\nloaded 1\nads: InitializeAdmobInterstitial\n", output);
 	}
 }

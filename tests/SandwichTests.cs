@@ -35,7 +35,7 @@ public class SandwichTests
 		var commands = new List<string> { "load 11", "wait 1.2", "show plate2", "click G2", "wait 1.2", "show plate2" };
 		for (int i = 1; i <= 6; i++)
 			commands.AddRange(new[] { "click G" + i, "wait 1.2", "drag item" + i + " 0 0", "wait 1.2" });
-		commands.AddRange(new[] { "wait 5", "show Next", "show item6", "click Next", "wait 0.1", "show Lock4", "show lock4Image",
+		commands.AddRange(new[] { "wait 5", "show Next", "show item6", "click Next", "show Lock4", "show lock4Image",
 			"show Lock44", "click Lock4", "wait 3" });
 		string output = Host.Run(commands.ToArray());
 		// G2 is still disabled: the plate does not move.

@@ -11,7 +11,7 @@ public class TicketingTests
 	[Fact]
 	public void TheSevenAnswersInOrderBringNextWhichLoadsTheFinalScene()
 	{
-		var commands = new List<string> { "load 3", "wait 0.1" };
+		var commands = new List<string> { "load 3" };
 		foreach (string answer in new[] { "BrameFen", "AB123456", "14C", "BrameFen", "Paris", "23", "450" })
 			commands.AddRange(Type(answer));
 		commands.AddRange(new[] { "show word6", "show word7", "wait 5.5", "show Next", "show Ticket", "click Next" });
@@ -27,7 +27,7 @@ public class TicketingTests
 	[Fact]
 	public void WrongAnswerBackspaceAndTheTenLetterLimit()
 	{
-		var commands = new List<string> { "load 3", "wait 0.1", "click Backspace" };
+		var commands = new List<string> { "load 3", "click Backspace" };
 		// The passport number is no answer to the first question.
 		commands.AddRange(Type("AB123456"));
 		commands.AddRange(new[] { "show NameTxt", "show word1" });
