@@ -1,6 +1,6 @@
 // The host: it does what Unity's player does for this game. It builds each scene's placeholder
 // objects from the table below, runs frames and delivers pointer and key input, reading one command a
-// line from standard input (see ../shared/DESIGN.md).
+// line from standard input.
 using System;
 using System.Collections.Generic;
 using System.Globalization;
