@@ -111,12 +111,12 @@ public class PastaMaking : MonoBehaviour {
     }
     void PMove()
     {
-        // Covers p1 to p7, so the bound is 8. Each of the seven moves names BRotateBack as its
-        // "oncomplete".
+        // Covers p1 to p7, so the bound is 8. Only the last of the seven moves names BRotateBack as
+        // its "oncomplete", so the bowl turns back once.
         for (int i = 1; i < 8; i++)
         {
             iTween.MoveTo(GameObject.Find("p"+i), iTween.Hash("x", -1.85f, "y", -1.26f, "time", 1f, "easetype", iTween.EaseType.linear,
-             "oncomplete", "BRotateBack", "oncompletetarget", gameObject));
+             "oncomplete", i == 7 ? "BRotateBack" : "", "oncompletetarget", gameObject));
         }
     }
     public void BRotateBack()

@@ -6,7 +6,8 @@ public class PastaTests
 	static readonly string[] level =
 	{
 		"load 5", "wait 0.5", "drag Lighter -1.85 -1.3", "wait 1.2", "drag Pan -1.85 -1.3", "wait 1.2", "drag Jug -1.85 -1.3",
-		"wait 8.5", "drag Bowl -1.85 -1.3", "wait 9", "show plate", "show Steam", "drag Pan 3.09 -1.5", "wait 8.5", "show BG2",
+		"wait 8.5", "drag Bowl -1.85 -1.3", "wait 3.5", "show Bowl", "wait 5.5", "show plate", "show Steam",
+		"drag Pan 3.09 -1.5", "wait 8.5", "show BG2",
 		"drag FryPan -1.85 -1.3", "wait 1.2", "drag Oil -1.85 -1.3", "wait 6.5", "drag B5 -1.85 -1.3", "wait 6.5",
 		"drag plate -1.85 -1.3", "wait 3.5", "drag B1 -1.85 -1.3", "wait 6.5", "drag B2 -1.85 -1.3", "wait 6.5",
 		"drag B3 -1.85 -1.3", "wait 6.5", "drag B4 -1.85 -1.3", "wait 7", "drag Katchup -1.85 -1.3", "wait 7.5",
@@ -21,7 +22,9 @@ public class PastaTests
 	public void EachDropOnItsPlacePlaysTheLevelToTheFinalScene()
 	{
 		string output = Host.Run(level);
-		// The seven pasta pieces each ran BRotateBack; plateCome, once, brought the plate and stopped the steam.
+		// The last of the seven pasta pieces ran BRotateBack, once: the bowl turns back evenly from 101 degrees, and
+		// plateCome brought the plate and stopped the steam.
+		Assert.Contains("rot 52.18", Host.Shown(output, "Bowl"));
 		Assert.StartsWith("plate: active pos 3.09,-1.5,", Host.Shown(output, "plate"));
 		Assert.Contains("particles stopped", Host.Shown(output, "Steam"));
 		Assert.StartsWith("BG2: active", Host.Shown(output, "BG2"));
