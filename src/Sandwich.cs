@@ -85,9 +85,9 @@ public class Sandwich : MonoBehaviour
 		// The 1.6 second delay staggers this half behind the other, which starts at 1 second.
 		iTween.MoveTo(GameObject.Find("bread1a"),iTween.Hash("x",2.16f,"y",-0.12f,"time",1f,"delay",1.6f,"easetype",iTween.EaseType.easeInOutCirc
 			,"oncomplete","","oncompletetarget",gameObject));
-		// Two seconds lets the first half finish its 1 second delay and 1 second move before
-		// bread1a becomes draggable again.
-		Invoke("AddDragB11",2);	
+		// 2.6 seconds lets bread1a finish its 1.6 second delay and 1 second move before it
+		// becomes draggable again.
+		Invoke("AddDragB11",2.6f);	
 
 	}
 	private void AddDragB11()

@@ -74,9 +74,9 @@ public class keyboard : MonoBehaviour {
 				GameManager.Instance.CounterK++;
 				GameManager.Instance.solvep++;
 				
-				// CounterK was just incremented from a value of at least 0, so this branch is not
-				// reached in normal play.
-				if(GameManager.Instance.CounterK == 0){
+				// CounterK was just incremented from 0, so the name info is hidden once the name
+				// is taken.
+				if(GameManager.Instance.CounterK == 1){
 				GameObject.Find("NameInfo").SetActive(false);
 				}
 
