@@ -5,7 +5,6 @@ public class keyboard : MonoBehaviour {
 
 	string space;
 	string Bspace;
-	string name;
 
 	void Start () {
 		GameManager.Instance.solvep = 1;
@@ -35,8 +34,7 @@ public class keyboard : MonoBehaviour {
 
 			///this part for alphabets only
 			if (GameManager.Instance.concatName.Length < 10) {
-				name = this.gameObject.transform.name;
-				GameManager.Instance.concatName = GameManager.Instance.concatName + name;
+				GameManager.Instance.concatName = GameManager.Instance.concatName + this.gameObject.transform.name;
 				GameObject.Find ("NameTxt").GetComponent<tk2dTextMesh> ().text = GameManager.Instance.concatName;
 
 			}
