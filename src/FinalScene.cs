@@ -19,7 +19,7 @@ public class FinalScene : MonoBehaviour {
 	{
 
 		iTween.MoveTo(GameObject.Find("CharacterBack"), iTween.Hash( "x", -0.07f,"y",0.33f,"time",6f,"isLocal",true,
-			"easetype",iTween.EaseType.linear,"oncomplete","NeweO","oncompletetarget",gameObject));
+			"easetype",iTween.EaseType.linear,"oncomplete","WalkDone","oncompletetarget",gameObject));
 
 		GameObject.Find ("CharacterBack").GetComponent<Animator> ().enabled = true;
 		GameObject.Find ("CharacterBack").GetComponent<Animator> ().Play ("CharacterBack1");
@@ -28,7 +28,7 @@ public class FinalScene : MonoBehaviour {
 	/// <summary>
 	/// Reached only through the "oncomplete" of the six-second walk started in DoorOpen.
 	/// </summary>
-	void NeweO()
+	void WalkDone()
 	{
 		Ch.SetActive (false);
 		// After a 1.3s pause the doors move back and the buttons slide in.
