@@ -22,6 +22,6 @@ public class GameManager
 	public string TravelTo;
 	public string Weight;
 	public string Price;
-	public bool p1;
-	public bool p2;
+	public bool PanToStove;
+	public bool PanToPlate;
 }

@@ -16,8 +16,8 @@ public class PastaDrag : MonoBehaviour {
 	protected virtual void Start () {
 		switch (name) {
 		case "Lighter": DropOn ("Stove", "PanCome"); break;
-		// The pan is dragged twice: to the stove, then, once AddDragPan2 has raised p2, to the plate.
-		case "Pan": if (GameManager.Instance.p2) DropOn ("plate", "PRotate"); else DropOn ("Stove", "JugCome"); break;
+		// The pan is dragged twice: to the stove, then, once AddDragPan2 has raised PanToPlate, to the plate.
+		case "Pan": if (GameManager.Instance.PanToPlate) DropOn ("plate", "PRotate"); else DropOn ("Stove", "JugCome"); break;
 		case "Jug": DropOn ("Pan", "JugRotate"); break;
 		case "Bowl": DropOn ("Pan", "BRotate"); break;
 		case "FryPan": DropOn ("Stove", "OilCome"); break;

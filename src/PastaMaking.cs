@@ -18,8 +18,8 @@ public class PastaMaking : MonoBehaviour {
     {
         // Both flags are cleared on scene start. They are set true only when the pan becomes
         // draggable, in AddDragPan and AddDragPan2 respectively.
-        GameManager.Instance.p1 = false;
-        GameManager.Instance.p2 = false;
+        GameManager.Instance.PanToStove = false;
+        GameManager.Instance.PanToPlate = false;
         // The lighter gets its drag component after a 0.3 s delay rather than at once.
         Invoke("AddDragLighter", 0.3f);
     }
@@ -48,7 +48,7 @@ public class PastaMaking : MonoBehaviour {
     {
         // The flag is set before PastaDrag is added, so it is already true when that component's
         // Start runs.
-        GameManager.Instance.p1 = true;
+        GameManager.Instance.PanToStove = true;
         GameObject.Find("Pan").AddComponent<PastaDrag>();
         GameObject.Find("Pan").AddComponent<ScaleBtnEffect>();
     }
@@ -169,7 +169,7 @@ public class PastaMaking : MonoBehaviour {
     {
         // This second flag is raised only for the pan's second drag, the one that pours into the
         // plate.
-        GameManager.Instance.p2 = true;
+        GameManager.Instance.PanToPlate = true;
         // AddComponent always adds a new instance, so this is a second PastaDrag and
         // ScaleBtnEffect on Pan alongside the ones from AddDragPan.
         GameObject.Find("Pan").AddComponent<PastaDrag>();
